@@ -101,7 +101,7 @@ namespace CheckPrint
                         // Convert.ToDecimal and Convert.ToInt32 throw on DBNull, so one row with
                         // an empty Amount or Bank aborts the whole list.
                         c.Amount = Convert.ToDecimal(dr["Amount"]);
-                        c.AmountinWords = dr["AmountinWrds"].ToString();
+                        c.AmountinWords = dr["AmountinWords"].ToString();
                         c.Bank = Convert.ToInt32(dr["Bank"]);
                         c.Date = dr["Date"].ToString();
                         result.Add(c);
