@@ -85,7 +85,7 @@ namespace CheckPrint
         /// </summary>
         public List<Checque> get()
         {
-            string query = "select * from Checque";
+            string query = "select * from Cheque";
             List<Checque> result = new List<Checque>();
             if (SqliteHelper.Connect())
             {
