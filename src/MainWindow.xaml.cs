@@ -40,7 +40,7 @@ namespace CheckPrint
         private void btnSave_Click(object sender, RoutedEventArgs e)
         {
 
-            // Fields are checked in this order, and only the first empty one is reported.
+            // Fields are checked in this order, and only the first empty or invalid one is reported.
             if (string.IsNullOrEmpty(txtdate.Text))
 
                    MessageBox.Show("Please select Date");
@@ -56,6 +56,10 @@ namespace CheckPrint
                
                   MessageBox.Show("Please Enter Amount");
 
+            else if (!decimal.TryParse(txtAmount.Text, out decimal amount))
+
+                  MessageBox.Show("Please Enter a Valid Amount");
+
             else if (string.IsNullOrEmpty(cboBank.Text))
 
                
@@ -67,8 +71,7 @@ namespace CheckPrint
             Checque checq = new Checque();
             // The stored payee is upper-cased, but the PDF file name below uses the text as typed.
             checq.Payee = txtPayee.Text.ToUpper();
-            // Convert.ToDecimal throws FormatException when the amount text is not a number.
-            checq.Amount = Convert.ToDecimal(txtAmount.Text);
+            checq.Amount = amount;
             checq.AmountinWords = txtAmountInWord.Text;
             checq.Bank = (cboBank.SelectedItem as Bank).ID; 
             // The picker's displayed text is used, so the field order follows the current culture;
