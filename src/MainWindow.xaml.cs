@@ -99,6 +99,8 @@ namespace CheckPrint
                     {
                         Directory.CreateDirectory(path);
                     }
+                    // Characters that a file name cannot hold become "_", so the PDF stays in Reports.
+                    string payeeName = string.Join("_", txtPayee.Text.Split(Path.GetInvalidFileNameChars()));
 
                    #region Report
                  
@@ -114,7 +116,7 @@ namespace CheckPrint
                         rpt.SetParameterValue("Amount", (checq.Amount.ToString().Replace(".00", "") + "/-"));
                         // The name is the payee plus a ddMMyyHHmmss stamp, so two saves for one
                         // payee within the same second write to the same file.
-                        string savefile = path + @"\" + txtPayee.Text + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
+                        string savefile = path + @"\" + payeeName + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
                         // The PDF is written before the viewer opens, so it exists even if the
                         // preview is closed without printing.
                         rpt.ExportToDisk(ExportFormatType.PortableDocFormat, savefile);
@@ -134,7 +136,7 @@ namespace CheckPrint
                         // paper size stored in the report.
                         rpt.PrintOptions.PaperSize = PaperSize.PaperA4;
                         rpt.SetParameterValue("Amount", (checq.Amount.ToString().Replace(".00", "")+"/-"));
-                        string savefile = path + @"\" + txtPayee.Text + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
+                        string savefile = path + @"\" + payeeName + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
                         rpt.ExportToDisk(ExportFormatType.PortableDocFormat, savefile);
                         rptView rptv = new rptView(rpt);
       
@@ -149,7 +151,7 @@ namespace CheckPrint
                         CheckPrint.Reports.rptCheque1 rpt = new CheckPrint.Reports.rptCheque1();
                         rpt.SetDataSource(ChequeCollection);
                         rpt.SetParameterValue("Amount", (checq.Amount.ToString().Replace(".00", "") + "/-"));
-                        string savefile = path + @"\" + txtPayee.Text + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
+                        string savefile = path + @"\" + payeeName + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
                         rpt.ExportToDisk(ExportFormatType.PortableDocFormat, savefile);
                         rptView rptv = new rptView(rpt);
                  
@@ -164,7 +166,7 @@ namespace CheckPrint
                         CheckPrint.Reports.rptMeezanbank1 rpt = new CheckPrint.Reports.rptMeezanbank1();
                         rpt.SetDataSource(ChequeCollection);
                         rpt.SetParameterValue("Amount", (checq.Amount.ToString().Replace(".00", "") + "/-"));
-                        string savefile = path + @"\" + txtPayee.Text + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
+                        string savefile = path + @"\" + payeeName + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
                         rpt.ExportToDisk(ExportFormatType.PortableDocFormat, savefile);
                         rptView rptv = new rptView(rpt);
                    
@@ -180,7 +182,7 @@ namespace CheckPrint
                         rpt.SetDataSource(ChequeCollection);
                         rpt.PrintOptions.PaperSize = PaperSize.PaperA4;
                         rpt.SetParameterValue("Amount", (checq.Amount.ToString().Replace(".00", "") + "/-"));
-                        string savefile = path + @"\" + txtPayee.Text + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
+                        string savefile = path + @"\" + payeeName + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
                         rpt.ExportToDisk(ExportFormatType.PortableDocFormat, savefile);
                         rptView rptv = new rptView(rpt);
          
@@ -196,7 +198,7 @@ namespace CheckPrint
                         rpt.SetDataSource(ChequeCollection);
                         rpt.PrintOptions.PaperSize = PaperSize.PaperA4;
                         rpt.SetParameterValue("Amount", (checq.Amount.ToString().Replace(".00", "") + "/-"));
-                        string savefile = path + @"\" + txtPayee.Text + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
+                        string savefile = path + @"\" + payeeName + " " + DateTime.Now.ToString("ddMMyyHHmmss") + ".pdf";
                         rpt.ExportToDisk(ExportFormatType.PortableDocFormat, savefile);
                         rptView rptv = new rptView(rpt);
                         
