@@ -72,7 +72,7 @@ namespace CheckPrint
             try
             {
                 // A 0 on failure looks the same as a statement that matched no rows.
-                return cmd.ExecuteNonQuery();
+                using (cmd) return cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -95,7 +95,7 @@ namespace CheckPrint
             }
             try
             {
-                return cmd.ExecuteNonQuery();
+                using (cmd) return cmd.ExecuteNonQuery();
             }
             catch (Exception ex)
             {
@@ -115,7 +115,7 @@ namespace CheckPrint
             {
                 // Null means failure here, but ExecuteScalar also returns null when the query
                 // yields no rows.
-                return cmd.ExecuteScalar();
+                using (cmd) return cmd.ExecuteScalar();
             }
             catch (Exception ex)
             {
@@ -135,7 +135,7 @@ namespace CheckPrint
             try
             {
                 SQLiteDataAdapter da = new SQLiteDataAdapter(query, con);
-                da.Fill(dt);
+                using (da) da.Fill(dt);
                 return dt;
             }
             catch (Exception ex)
