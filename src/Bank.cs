@@ -28,8 +28,7 @@ namespace CheckPrint
             List<Bank> result = new List<Bank>();
             if (SqliteHelper.Connect())
             {
-                DataTable dt = new DataTable();
-                dt = SqliteHelper.ExecuteTable(query);
+                DataTable dt = SqliteHelper.ExecuteTable(query);
                 if (dt.Rows.Count > 0)
                 {
                     foreach (DataRow dr in dt.Rows)

@@ -89,8 +89,7 @@ namespace CheckPrint
             List<Checque> result = new List<Checque>();
             if (SqliteHelper.Connect())
             {
-                DataTable dt = new DataTable();
-                dt = SqliteHelper.ExecuteTable(query);
+                DataTable dt = SqliteHelper.ExecuteTable(query);
                 if (dt.Rows.Count > 0)
                 {
                     foreach (DataRow dr in dt.Rows)

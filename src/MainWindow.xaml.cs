@@ -76,7 +76,7 @@ namespace CheckPrint
             checq.Bank = (cboBank.SelectedItem as Bank).ID; 
             // The picker's displayed text is used, so the field order follows the current culture;
             // only the slashes become dashes.
-            checq.Date =  txtdate.Text.ToString().Replace('/', '-'); 
+            checq.Date =  txtdate.Text.Replace('/', '-'); 
             checq.AcOnly = chkPayeeonly.IsChecked.Value;
                 Instructions instr = new Instructions();
                 instr.Show();

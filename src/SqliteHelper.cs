@@ -38,7 +38,7 @@ namespace CheckPrint
                 // The log sits beside the database. Each failure adds one line as "( time ) ( step
                 // ) ( message )".
                 string errPath = Directory.GetCurrentDirectory() + @"\ErrorLogs.txt";
-                string details = "( " + DateTime.Now + " ) ( SQLite Connection ) ( " + ex.Message.ToString() + " )" + Environment.NewLine;
+                string details = "( " + DateTime.Now + " ) ( SQLite Connection ) ( " + ex.Message + " )" + Environment.NewLine;
                 File.AppendAllText(errPath, details);
                 return false;
             }
@@ -56,7 +56,7 @@ namespace CheckPrint
             catch (Exception ex)
             {
                 string errPath = Directory.GetCurrentDirectory() + @"\ErrorLogs.txt";
-                string details = "( " + DateTime.Now + " ) ( SQLite Disconnect ) ( " + ex.Message.ToString() + " )" + Environment.NewLine;
+                string details = "( " + DateTime.Now + " ) ( SQLite Disconnect ) ( " + ex.Message + " )" + Environment.NewLine;
                 File.AppendAllText(errPath, details);
                 return false;
             }
@@ -77,7 +77,7 @@ namespace CheckPrint
             catch (Exception ex)
             {
                 string errPath = Directory.GetCurrentDirectory() + @"\ErrorLogs.txt";
-                string details = "( " + DateTime.Now + " ) ( SQLite ExecuteNonQuery ) ( " + ex.Message.ToString() + " )" + Environment.NewLine;
+                string details = "( " + DateTime.Now + " ) ( SQLite ExecuteNonQuery ) ( " + ex.Message + " )" + Environment.NewLine;
                 File.AppendAllText(errPath, details);
                 return 0;
             }
@@ -100,7 +100,7 @@ namespace CheckPrint
             catch (Exception ex)
             {
                 string errPath = Directory.GetCurrentDirectory() + @"\ErrorLogs.txt";
-                string details = "( " + DateTime.Now + " ) ( SQLite ExecuteNonQuery ) ( " + ex.Message.ToString() + " )" + Environment.NewLine;
+                string details = "( " + DateTime.Now + " ) ( SQLite ExecuteNonQuery ) ( " + ex.Message + " )" + Environment.NewLine;
                 File.AppendAllText(errPath, details);
                 return 0;
             }
@@ -120,7 +120,7 @@ namespace CheckPrint
             catch (Exception ex)
             {
                 string errPath = Directory.GetCurrentDirectory() + @"\ErrorLogs.txt";
-                string details = "( " + DateTime.Now + " ) ( SQLite ExecuteScalar ) ( " + ex.Message.ToString() + " )" + Environment.NewLine;
+                string details = "( " + DateTime.Now + " ) ( SQLite ExecuteScalar ) ( " + ex.Message + " )" + Environment.NewLine;
                 File.AppendAllText(errPath, details);
                 return null;
             }
@@ -141,7 +141,7 @@ namespace CheckPrint
             catch (Exception ex)
             {
                 string errPath = Directory.GetCurrentDirectory() + @"\ErrorLogs.txt";
-                string details = "( " + DateTime.Now + " ) ( SQLite ExecuteTable ) ( " + ex.Message.ToString() + " )" + Environment.NewLine;
+                string details = "( " + DateTime.Now + " ) ( SQLite ExecuteTable ) ( " + ex.Message + " )" + Environment.NewLine;
                 File.AppendAllText(errPath, details);
                 return dt;
             }
