@@ -225,7 +225,7 @@ namespace CheckPrint
             txtAmountInWord.Text = NumbersToWords.changeToWords(txtAmount.Text);
         }
 
-        private void btnCacel_Click(object sender, RoutedEventArgs e)
+        private void btnCancel_Click(object sender, RoutedEventArgs e)
         {
             txtAmount.Text = "";
             txtAmountInWord.Text = "";
